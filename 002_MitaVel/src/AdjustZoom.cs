@@ -1,0 +1,222 @@
+using System;
+using System.Windows.Forms;
+
+namespace MitaVel
+{
+    public partial class AdjustZoom : Form
+    {
+        public Form1 Form1Ptr;
+        /// <summary>
+        /// Target eye-distance range in pixels, inclusive on both ends. The loop stops once a
+        /// measurement lies inside it.
+        /// </summary>
+        public int MinEyePixels = 95;
+        public int MaxEyePixels = 110;
+
+        public AdjustZoom()
+        {
+            InitializeComponent();
+            // The busy flag is set here but cleared in FormClosed, so it stays set while the
+            // dialog exists.
+            Form1.bDialogOpen = true;
+        }
+        //close window
+        private void AdjustZoom_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Form1.bDialogOpen = false;
+        }
+
+        private void AdjustZoom_Load(object sender, EventArgs e)
+        {
+
+            // Setting Value fires ValueChanged, which sends VC_ZoomArray when the value differs
+            // from the track bar's default of 0.
+            trackBarAdjustZoom.Value = Form1.iZoomArray;
+            txtZoomArrayValue.Text = Form1.iZoomArray.ToString();
+            txtMaxEyePixels.Text = MaxEyePixels.ToString();
+            txtMinEyePixels.Text = MinEyePixels.ToString();
+            checkBoxFastZoom.Checked = true;
+            
+
+
+
+        }
+
+        private void trackBarAdjustZoom_ValueChanged(object sender, EventArgs e)
+        {
+            Form1.iZoomArray = trackBarAdjustZoom.Value;
+            Form1.MelneFen_Control(Form1.VC_ZoomArray, Form1.iZoomArray, 0, 0, 0);
+            txtZoomArrayValue.Text = Form1.iZoomArray.ToString();
+        }
+
+        /// <summary>
+        /// Steps the zoom one or more positions per pass until the measured eye distance is inside
+        /// Min..Max. It stops with an error when no face is found or the finder throws.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            int FaceFound;
+            int iDelta;
+            Boolean bAdjustUp=true;
+            int SlowZoom=0;
+            int error=0;
+
+            Form1.FaceParameters.SampleFromStream = 1;
+            Form1.FaceParameters.AutoCenter = 0;
+            Form1.FaceParameters.FileName = "Dummy.jpg";
+            int iEyeDistance1;
+            int iMinDistance=0;
+            
+            int iZoomArray = Form1.MelneFen_Control(Form1.VC_ReturnZoomArray, 0, 0, 0, 0);
+            int iPreviousDistance=0;
+            int iCurrentDistance=0;
+
+            // iMinDistance starts at 0, so the loop always runs at least once.
+            while((iMinDistance > MaxEyePixels) || (iMinDistance < MinEyePixels))
+            {
+                txtMeasureEyePixels.Text = "NA";
+                FaceFound = 0;
+                
+                try
+                {
+                    Form1.FaceParameters.SampleFromStream = 1;
+                    if (checkBoxAutoCenter.Checked == true) { Form1.FaceParameters.AutoCenter = 1; }
+                    else { Form1.FaceParameters.AutoCenter = 0; }
+                    Form1.FaceParameters.FaceFound = 0;
+                    Form1.MelneFen_FaceFinder(ref Form1.FaceParameters);
+                    // Waits 300 ms before reading FaceFound and EyeDistance from FaceParameters.
+                    System.Threading.Thread.Sleep(300);
+                    FaceFound = Form1.FaceParameters.FaceFound;
+                    iMinDistance = (int)Form1.FaceParameters.EyeDistance;
+                    
+
+                    
+                }
+                catch (AccessViolationException)
+                {
+                    MessageBox.Show("Exception");
+                    error = 1;
+                    break;
+                }
+                if (FaceFound == 0)
+                {
+                    MessageBox.Show(" Failure. No Face Found. Verify subject is properly positioned." + '\n' + " Manually Zoom in or out for average eyedistance." + '\n' + " Click Auto Zoom Adjust again");
+                    error = 1;
+                    break;                 
+                }
+                //go up
+                if (iMinDistance < MinEyePixels)
+                {
+                    // The first step always moves one position and records the distance. Later
+                    // steps size themselves by the change measured since that first reading.
+                    // iPreviousDistance is never updated after it.
+                    if (bAdjustUp == true)
+                    {
+                        bAdjustUp = false;
+                        iZoomArray = iZoomArray + 1;
+                        iPreviousDistance = iMinDistance;  
+                        Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
+                       
+                        System.Threading.Thread.Sleep(300);
+                    }
+                    else
+                    {
+                        iCurrentDistance = iMinDistance;
+                        iDelta = (iCurrentDistance - iPreviousDistance);
+                        if (checkBoxFastZoom.Checked == true)
+                        {
+                            // Integer division. For example, previous 60 and current 70 give a
+                            // delta of 10, and (95-70)/10 = 2 steps up. A zero or negative delta
+                            // gives a result of 1 or less, which means one step.
+                            SlowZoom = iDelta != 0 ? (MinEyePixels - iMinDistance) / iDelta : 0;
+                            if (SlowZoom <= 1) { iZoomArray = iZoomArray + 1; }
+                            if (SlowZoom > 1) { iZoomArray += SlowZoom; }
+                            Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
+
+                            System.Threading.Thread.Sleep(300);
+                        }
+                        else
+                        {
+                            iZoomArray = iZoomArray + 1;
+
+                            Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
+
+                            System.Threading.Thread.Sleep(300);
+
+                        }
+
+                    }
+                   
+
+
+                }
+                //go down
+                if (iMinDistance > MaxEyePixels)
+                {
+                    if (bAdjustUp == true)
+                    {
+                        bAdjustUp = false;
+                        iZoomArray = iZoomArray - 1;
+                        iPreviousDistance = iMinDistance; 
+                        Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
+                        
+                        System.Threading.Thread.Sleep(300);
+                    }
+                    else
+                    {
+                        iCurrentDistance = iMinDistance; 
+                        iDelta = (iPreviousDistance - iCurrentDistance);
+                        if (checkBoxFastZoom.Checked == true)
+                        {
+                            // For example, previous 140 and current 130 give a delta of 10, and
+                            // (130-110)/10 = 2 steps down.
+                            SlowZoom = iDelta != 0 ? (iMinDistance - MaxEyePixels) / iDelta : 0;
+
+                            if (SlowZoom <= 1) { iZoomArray = iZoomArray - 1; }
+                            if (SlowZoom > 1) { iZoomArray -= SlowZoom; }
+
+
+                            Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
+                            
+                            System.Threading.Thread.Sleep(300);
+                        }
+                        else
+                        {
+                            iZoomArray = iZoomArray - 1;
+                            Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
+
+                        }
+                        
+                    }
+                  
+
+                }
+            }
+                
+            
+            //exit out if there was a error
+            if (error == 0)
+            {
+                iEyeDistance1 = (int)Form1.FaceParameters.EyeDistance;
+                txtMeasureEyePixels.Text = iEyeDistance1.ToString();
+                // iZoomArray must lie in 0..49 or the TrackBar setter throws. Setting it fires
+                // ValueChanged, which sends VC_ZoomArray again.
+                trackBarAdjustZoom.Value = iZoomArray;
+                txtZoomArrayValue.Text = iZoomArray.ToString();
+                MessageBox.Show("Auto Zoom Finished");
+            }
+            
+            else
+            { 
+                iEyeDistance1 = 0;
+                txtMeasureEyePixels.Text = "Error";
+            }
+
+
+         
+
+        }
+
+        
+    }
+}
