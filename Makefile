@@ -1,7 +1,7 @@
 # make test: builds the stand-ins, the program and the tests, and runs the tests under xvfb-run.
 # make run: starts MitaVel with the stand-ins on the X display in DISPLAY.
 export LD_LIBRARY_PATH := $(CURDIR)/stubs:$(LD_LIBRARY_PATH)
-RUNNER = $(shell dotnet nuget locals global-packages --list | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+RUNNER = $(shell dotnet nuget locals global-packages --list | sed -n 's/^global-packages: //p')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 
 stubs: stubs/USB_SDK.Dll stubs/libUser32.so
 
