@@ -6,6 +6,8 @@
  * file that USB_SDK_LOG names.
  * Build: gcc -shared -fPIC -o USB_SDK.Dll USB_SDK.c
  * USB_SDK_EYE_DISTANCE: the subject's eye distance in pixels at zoom 0 (default 50; 0 = nobody).
+ * USB_SDK_EYE_PIXELS_PER_STEP: what each zoom step adds to it (default 4).
+ * USB_SDK_NO_CARD: when set, VC_InitSystem fails, as with no card attached.
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -29,8 +31,6 @@ typedef struct {
     const char *FileName;
     int SampleFromStream;
 } FaceFinder;
-
-#define EYE_PIXELS_PER_ZOOM_STEP 4
 
 static ReturnValues card = { .LiveColor = 72, .FlashColor = 72, .FlashIris = 8, .LiveIrisLevel = 8 };
 static int initialised, video, cropWidth, pan, tilt;
@@ -67,7 +67,7 @@ static const char *control(int Msg, int Param1, int Param2, int Param3, int Para
 {
     *answer = 0;
     switch (Msg) {
-    case 0: initialised = 1; *answer = 1; return "VC_InitSystem";
+    case 0: initialised = !getenv("USB_SDK_NO_CARD"); *answer = initialised; return "VC_InitSystem";
     case 600: *answer = initialised; return "VC_VerifySystemInitialized";
     case 20: initialised = 0; video = 0; return "VC_CloseCard";
     case 1: video = 1; return "VC_DisplayVideo";
@@ -108,10 +108,11 @@ int MelneFen_ReadReturnParameters(ReturnValues *ReturnValues)
 void MelneFen_FaceFinder(FaceFinder *Test)
 {
     const char *atZoom0 = getenv("USB_SDK_EYE_DISTANCE");
+    const char *perStep = getenv("USB_SDK_EYE_PIXELS_PER_STEP");
     int eyeDistance = atZoom0 ? atoi(atZoom0) : 50;
     Test->FaceFound = eyeDistance > 0;
     if (Test->FaceFound)
-        Test->EyeDistance = (float)(eyeDistance + EYE_PIXELS_PER_ZOOM_STEP * card.ZoomArray);
+        Test->EyeDistance = (float)(eyeDistance + (perStep ? atoi(perStep) : 4) * card.ZoomArray);
     fprintf(log_file(), "USB_SDK: MelneFen_FaceFinder(%s, AutoCenter %d, SampleFromStream %d) = FaceFound %d, EyeDistance %g\n",
             Test->FileName ? Test->FileName : "", Test->AutoCenter, Test->SampleFromStream,
             Test->FaceFound, Test->EyeDistance);

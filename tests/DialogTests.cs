@@ -32,6 +32,24 @@ namespace MitaVel.Tests
             Assert.Equal(Camera(Form1.VC_ReturnZoomArray), trackBar.Value);
         }
 
+        [Theory]
+        [InlineData(0, 10, 1, 49)] // too far: the fast jump stops at zoom 49
+        [InlineData(10, 300, 1, 0)] // too near
+        [InlineData(0, 90, 25, 1)] // one step jumps across 95..110
+        public void AutoAdjustZoomStopsWhereNoZoomReachesRange(int startZoom, int eyeDistance, int pixelsPerStep, int endZoom)
+        {
+            Camera(Form1.VC_ZoomArray, startZoom);
+            Environment.SetEnvironmentVariable("USB_SDK_EYE_DISTANCE", eyeDistance.ToString());
+            Environment.SetEnvironmentVariable("USB_SDK_EYE_PIXELS_PER_STEP", pixelsPerStep.ToString());
+            var dialog = OpenDialog<AdjustZoom>("btnAdjustZoom");
+
+            // Were the loop to run on, the face is lost after 20 s, so that the test fails rather than hangs.
+            using (new System.Threading.Timer(_ => Environment.SetEnvironmentVariable("USB_SDK_EYE_DISTANCE", "0"), null, 20000, -1))
+                Assert.Equal(new[] { "Auto Zoom Finished" }, MessagesDuring(() => Click(dialog, "btnAutoAdjustZoom")));
+            Assert.Equal(endZoom, Camera(Form1.VC_ReturnZoomArray));
+            Assert.Equal(endZoom, Get<TrackBar>(dialog, "trackBarAdjustZoom").Value);
+        }
+
         [Fact]
         public void AutoAdjustZoomWithNobodyShowsNoFaceFound()
         {

@@ -29,6 +29,15 @@ namespace MitaVel.Tests
             Assert.Equal(1, Form1.iFlashCorrectionType); // a stored 3 is kept within 0..1
         }
 
+        [Fact]
+        public void FailedInitClosesCardAndGoesNoFurther()
+        {
+            Environment.SetEnvironmentVariable("USB_SDK_NO_CARD", "1");
+            Assert.Equal(new[] { "Error in VC_InitSystem Call, Quit APP and fix problem" }, MessagesDuring(() => Start()));
+            Assert.DoesNotContain("VC_DisplayVideo", CameraLog());
+            Assert.DoesNotContain("VC_SetCropParameters", CameraLog());
+        }
+
         int[] Moved(Action clicks)
         {
             int pan = Camera(Form1.VC_ReadPanPosition), tilt = Camera(Form1.VC_ReadTiltPosition);

@@ -118,7 +118,8 @@ namespace MitaVel.Tests
             foreach (var form in Application.OpenForms.Cast<Form>().Reverse().ToList())
                 form.Close();
             if (messageCloser != null) messageCloser.Dispose();
-            Environment.SetEnvironmentVariable("USB_SDK_EYE_DISTANCE", null);
+            foreach (var name in new[] { "USB_SDK_EYE_DISTANCE", "USB_SDK_EYE_PIXELS_PER_STEP", "USB_SDK_NO_CARD" })
+                Environment.SetEnvironmentVariable(name, null);
         }
     }
 }

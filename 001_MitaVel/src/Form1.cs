@@ -363,6 +363,7 @@ namespace MitaVel
                 MessageBox.Show("Error in VC_InitSystem Call, Quit APP and fix problem");
                 MelneFen_Control(VC_CloseCard, 0, 0, 0, 0);
                 this.Close();
+                return;
             }
 
          //  Restore system constants to previous known state

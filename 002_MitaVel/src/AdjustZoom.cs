@@ -51,7 +51,8 @@ namespace MitaVel
 
         /// <summary>
         /// Steps the zoom one or more positions per pass until the measured eye distance is inside
-        /// Min..Max. It stops with an error when no face is found or the finder throws.
+        /// Min..Max. It stops with an error when no face is found or the finder throws, and stops
+        /// short of the range at a zoom limit (0 or 49) or when the last single step crossed it.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
@@ -68,6 +69,7 @@ namespace MitaVel
             int iMinDistance=0;
             
             int iZoomArray = Form1.MelneFen_Control(Form1.VC_ReturnZoomArray, 0, 0, 0, 0);
+            int iPreviousZoom = iZoomArray;
             int iPreviousDistance=0;
             int iCurrentDistance=0;
 
@@ -107,6 +109,8 @@ namespace MitaVel
                 //go up
                 if (iMinDistance < MinEyePixels)
                 {
+                    if (iZoomArray >= 49 || iZoomArray == iPreviousZoom - 1) { break; }
+                    iPreviousZoom = iZoomArray;
                     // The first step always moves one position and records the distance. Later
                     // steps size themselves by the change measured since that first reading.
                     // iPreviousDistance is never updated after it.
@@ -130,7 +134,7 @@ namespace MitaVel
                             // gives a result of 1 or less, which means one step.
                             SlowZoom = iDelta != 0 ? (MinEyePixels - iMinDistance) / iDelta : 0;
                             if (SlowZoom <= 1) { iZoomArray = iZoomArray + 1; }
-                            if (SlowZoom > 1) { iZoomArray += SlowZoom; }
+                            if (SlowZoom > 1) { iZoomArray = Math.Min(iZoomArray + SlowZoom, 49); }
                             Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
 
                             System.Threading.Thread.Sleep(300);
@@ -153,6 +157,8 @@ namespace MitaVel
                 //go down
                 if (iMinDistance > MaxEyePixels)
                 {
+                    if (iZoomArray <= 0 || iZoomArray == iPreviousZoom + 1) { break; }
+                    iPreviousZoom = iZoomArray;
                     if (bAdjustUp == true)
                     {
                         bAdjustUp = false;
@@ -173,7 +179,7 @@ namespace MitaVel
                             SlowZoom = iDelta != 0 ? (iMinDistance - MaxEyePixels) / iDelta : 0;
 
                             if (SlowZoom <= 1) { iZoomArray = iZoomArray - 1; }
-                            if (SlowZoom > 1) { iZoomArray -= SlowZoom; }
+                            if (SlowZoom > 1) { iZoomArray = Math.Max(iZoomArray - SlowZoom, 0); }
 
 
                             Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
@@ -199,7 +205,7 @@ namespace MitaVel
             {
                 iEyeDistance1 = (int)Form1.FaceParameters.EyeDistance;
                 txtMeasureEyePixels.Text = iEyeDistance1.ToString();
-                // iZoomArray must lie in 0..49 or the TrackBar setter throws. Setting it fires
+                // The steps above keep iZoomArray in the TrackBar's 0..49. Setting it fires
                 // ValueChanged, which sends VC_ZoomArray again.
                 trackBarAdjustZoom.Value = iZoomArray;
                 txtZoomArrayValue.Text = iZoomArray.ToString();

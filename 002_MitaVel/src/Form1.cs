@@ -316,6 +316,7 @@ namespace MitaVel
                 MessageBox.Show("Error in VC_InitSystem Call, Quit APP and fix problem");
                 MelneFen_Control(VC_CloseCard, 0, 0, 0, 0);
                 Close();
+                return;
             }
             //Read current parameters stored in registry
             ReadCurrentParameters();
