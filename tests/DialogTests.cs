@@ -44,8 +44,13 @@ namespace MitaVel.Tests
             var dialog = OpenDialog<AdjustZoom>("btnAdjustZoom");
 
             // Were the loop to run on, the face is lost after 20 s, so that the test fails rather than hangs.
-            using (new System.Threading.Timer(_ => Environment.SetEnvironmentVariable("USB_SDK_EYE_DISTANCE", "0"), null, 20000, -1))
-                Assert.Equal(new[] { "Auto Zoom Finished" }, MessagesDuring(() => Click(dialog, "btnAutoAdjustZoom")));
+            // A thread, not a Timer: Mono keeps a disposed Timer until it is due, and firing as the test
+            // domain unloads can hang the runner.
+            var done = new System.Threading.ManualResetEvent(false);
+            var guard = new System.Threading.Thread(() => { if (!done.WaitOne(20000)) Environment.SetEnvironmentVariable("USB_SDK_EYE_DISTANCE", "0"); });
+            guard.Start();
+            try { Assert.Equal(new[] { "Auto Zoom Finished" }, MessagesDuring(() => Click(dialog, "btnAutoAdjustZoom"))); }
+            finally { done.Set(); guard.Join(); }
             Assert.Equal(endZoom, Camera(Form1.VC_ReturnZoomArray));
             Assert.Equal(endZoom, Get<TrackBar>(dialog, "trackBarAdjustZoom").Value);
         }
