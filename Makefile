@@ -16,7 +16,7 @@ test: stubs
 	xvfb-run -a mono $(RUNNER) tests/bin/Debug/net48/MitaVel.Tests.dll -noshadow -parallel none
 
 run: stubs
-	dotnet build 002_MitaVel/MitaVel.csproj
-	mono 002_MitaVel/bin/Debug/net48/MitaVel.exe
+	dotnet build MitaVel/MitaVel.csproj
+	mono MitaVel/bin/Debug/net48/MitaVel.exe
 
 .PHONY: stubs test run
