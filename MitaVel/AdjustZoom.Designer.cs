@@ -43,7 +43,7 @@ namespace MitaVel
             this.btnAutoAdjustZoom.TabIndex = 0;
             this.btnAutoAdjustZoom.Text = "Auto Adjust Zoom";
             this.btnAutoAdjustZoom.UseVisualStyleBackColor = true;
-            this.btnAutoAdjustZoom.Click += new System.EventHandler(this.button1_Click);
+            this.btnAutoAdjustZoom.Click += new System.EventHandler(this.btnAutoAdjustZoom_Click);
             // 
             // trackBarAdjustZoom
             // 

@@ -54,7 +54,7 @@ namespace MitaVel
         /// Min..Max. It stops with an error when no face is found or the finder throws, and stops
         /// short of the range at a zoom limit (0 or 49) or when the last single step crossed it.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnAutoAdjustZoom_Click(object sender, EventArgs e)
         {
             int FaceFound;
             int iDelta;
