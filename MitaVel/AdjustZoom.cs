@@ -58,23 +58,22 @@ namespace MitaVel
         {
             int FaceFound;
             int iDelta;
-            Boolean bAdjustUp=true;
-            int SlowZoom=0;
+            Boolean bFirstStep=true;
+            int iZoomSteps=0;
             int error=0;
 
             Form1.FaceParameters.SampleFromStream = 1;
             Form1.FaceParameters.AutoCenter = 0;
             Form1.FaceParameters.FileName = "Dummy.jpg";
-            int iEyeDistance1;
-            int iMinDistance=0;
+            int iEyeDistance=0;
             
             int iZoomArray = Form1.MelneFen_Control(Form1.VC_ReturnZoomArray, 0, 0, 0, 0);
             int iPreviousZoom = iZoomArray;
             int iPreviousDistance=0;
             int iCurrentDistance=0;
 
-            // iMinDistance starts at 0, so the loop always runs at least once.
-            while((iMinDistance > MaxEyePixels) || (iMinDistance < MinEyePixels))
+            // iEyeDistance starts at 0, so the loop always runs at least once.
+            while((iEyeDistance > MaxEyePixels) || (iEyeDistance < MinEyePixels))
             {
                 txtMeasureEyePixels.Text = "NA";
                 FaceFound = 0;
@@ -89,7 +88,7 @@ namespace MitaVel
                     // Waits 300 ms before reading FaceFound and EyeDistance from FaceParameters.
                     System.Threading.Thread.Sleep(300);
                     FaceFound = Form1.FaceParameters.FaceFound;
-                    iMinDistance = (int)Form1.FaceParameters.EyeDistance;
+                    iEyeDistance = (int)Form1.FaceParameters.EyeDistance;
                     
 
                     
@@ -107,34 +106,34 @@ namespace MitaVel
                     break;                 
                 }
                 //go up
-                if (iMinDistance < MinEyePixels)
+                if (iEyeDistance < MinEyePixels)
                 {
                     if (iZoomArray >= 49 || iZoomArray == iPreviousZoom - 1) { break; }
                     iPreviousZoom = iZoomArray;
                     // The first step always moves one position and records the distance. Later
                     // steps size themselves by the change measured since that first reading.
                     // iPreviousDistance is never updated after it.
-                    if (bAdjustUp == true)
+                    if (bFirstStep == true)
                     {
-                        bAdjustUp = false;
+                        bFirstStep = false;
                         iZoomArray = iZoomArray + 1;
-                        iPreviousDistance = iMinDistance;  
+                        iPreviousDistance = iEyeDistance;  
                         Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
                        
                         System.Threading.Thread.Sleep(300);
                     }
                     else
                     {
-                        iCurrentDistance = iMinDistance;
+                        iCurrentDistance = iEyeDistance;
                         iDelta = (iCurrentDistance - iPreviousDistance);
                         if (checkBoxFastZoom.Checked == true)
                         {
                             // Integer division. For example, previous 60 and current 70 give a
                             // delta of 10, and (95-70)/10 = 2 steps up. A zero or negative delta
                             // gives a result of 1 or less, which means one step.
-                            SlowZoom = iDelta != 0 ? (MinEyePixels - iMinDistance) / iDelta : 0;
-                            if (SlowZoom <= 1) { iZoomArray = iZoomArray + 1; }
-                            if (SlowZoom > 1) { iZoomArray = Math.Min(iZoomArray + SlowZoom, 49); }
+                            iZoomSteps = iDelta != 0 ? (MinEyePixels - iEyeDistance) / iDelta : 0;
+                            if (iZoomSteps <= 1) { iZoomArray = iZoomArray + 1; }
+                            if (iZoomSteps > 1) { iZoomArray = Math.Min(iZoomArray + iZoomSteps, 49); }
                             Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
 
                             System.Threading.Thread.Sleep(300);
@@ -155,31 +154,31 @@ namespace MitaVel
 
                 }
                 //go down
-                if (iMinDistance > MaxEyePixels)
+                if (iEyeDistance > MaxEyePixels)
                 {
                     if (iZoomArray <= 0 || iZoomArray == iPreviousZoom + 1) { break; }
                     iPreviousZoom = iZoomArray;
-                    if (bAdjustUp == true)
+                    if (bFirstStep == true)
                     {
-                        bAdjustUp = false;
+                        bFirstStep = false;
                         iZoomArray = iZoomArray - 1;
-                        iPreviousDistance = iMinDistance; 
+                        iPreviousDistance = iEyeDistance; 
                         Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
                         
                         System.Threading.Thread.Sleep(300);
                     }
                     else
                     {
-                        iCurrentDistance = iMinDistance; 
+                        iCurrentDistance = iEyeDistance; 
                         iDelta = (iPreviousDistance - iCurrentDistance);
                         if (checkBoxFastZoom.Checked == true)
                         {
                             // For example, previous 140 and current 130 give a delta of 10, and
                             // (130-110)/10 = 2 steps down.
-                            SlowZoom = iDelta != 0 ? (iMinDistance - MaxEyePixels) / iDelta : 0;
+                            iZoomSteps = iDelta != 0 ? (iEyeDistance - MaxEyePixels) / iDelta : 0;
 
-                            if (SlowZoom <= 1) { iZoomArray = iZoomArray - 1; }
-                            if (SlowZoom > 1) { iZoomArray = Math.Max(iZoomArray - SlowZoom, 0); }
+                            if (iZoomSteps <= 1) { iZoomArray = iZoomArray - 1; }
+                            if (iZoomSteps > 1) { iZoomArray = Math.Max(iZoomArray - iZoomSteps, 0); }
 
 
                             Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
@@ -203,8 +202,7 @@ namespace MitaVel
             //exit out if there was a error
             if (error == 0)
             {
-                iEyeDistance1 = (int)Form1.FaceParameters.EyeDistance;
-                txtMeasureEyePixels.Text = iEyeDistance1.ToString();
+                txtMeasureEyePixels.Text = iEyeDistance.ToString();
                 // The steps above keep iZoomArray in the TrackBar's 0..49. Setting it fires
                 // ValueChanged, which sends VC_ZoomArray again.
                 trackBarAdjustZoom.Value = iZoomArray;
@@ -214,7 +212,6 @@ namespace MitaVel
             
             else
             { 
-                iEyeDistance1 = 0;
                 txtMeasureEyePixels.Text = "Error";
             }
 
