@@ -52,7 +52,7 @@ namespace MitaVel
         /// <summary>
         /// Steps the zoom one or more positions per pass until the measured eye distance is inside
         /// Min..Max. It stops with an error when no face is found or the finder throws, and stops
-        /// short of the range at a zoom limit (0 or 49) or when the last single step crossed it.
+        /// short of the range at the track bar's limits or when the last single step crossed it.
         /// </summary>
         private void btnAutoAdjustZoom_Click(object sender, EventArgs e)
         {
@@ -108,7 +108,7 @@ namespace MitaVel
                 //go up
                 if (iEyeDistance < MinEyePixels)
                 {
-                    if (iZoomArray >= 49 || iZoomArray == iPreviousZoom - 1) { break; }
+                    if (iZoomArray >= trackBarAdjustZoom.Maximum || iZoomArray == iPreviousZoom - 1) { break; }
                     iPreviousZoom = iZoomArray;
                     // The first step always moves one position and records the distance. Later
                     // steps size themselves by the change measured since that first reading.
@@ -133,7 +133,7 @@ namespace MitaVel
                             // gives a result of 1 or less, which means one step.
                             iZoomSteps = iDelta != 0 ? (MinEyePixels - iEyeDistance) / iDelta : 0;
                             if (iZoomSteps <= 1) { iZoomArray = iZoomArray + 1; }
-                            if (iZoomSteps > 1) { iZoomArray = Math.Min(iZoomArray + iZoomSteps, 49); }
+                            if (iZoomSteps > 1) { iZoomArray = Math.Min(iZoomArray + iZoomSteps, trackBarAdjustZoom.Maximum); }
                             Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
 
                             System.Threading.Thread.Sleep(300);
@@ -156,7 +156,7 @@ namespace MitaVel
                 //go down
                 if (iEyeDistance > MaxEyePixels)
                 {
-                    if (iZoomArray <= 0 || iZoomArray == iPreviousZoom + 1) { break; }
+                    if (iZoomArray <= trackBarAdjustZoom.Minimum || iZoomArray == iPreviousZoom + 1) { break; }
                     iPreviousZoom = iZoomArray;
                     if (bFirstStep == true)
                     {
@@ -178,7 +178,7 @@ namespace MitaVel
                             iZoomSteps = iDelta != 0 ? (iEyeDistance - MaxEyePixels) / iDelta : 0;
 
                             if (iZoomSteps <= 1) { iZoomArray = iZoomArray - 1; }
-                            if (iZoomSteps > 1) { iZoomArray = Math.Max(iZoomArray - iZoomSteps, 0); }
+                            if (iZoomSteps > 1) { iZoomArray = Math.Max(iZoomArray - iZoomSteps, trackBarAdjustZoom.Minimum); }
 
 
                             Form1.MelneFen_Control(Form1.VC_ZoomArray, iZoomArray, 0, 0, 0);
@@ -203,7 +203,7 @@ namespace MitaVel
             if (error == 0)
             {
                 txtMeasureEyePixels.Text = iEyeDistance.ToString();
-                // The steps above keep iZoomArray in the TrackBar's 0..49. Setting it fires
+                // The steps above keep iZoomArray in the TrackBar's range. Setting it fires
                 // ValueChanged, which sends VC_ZoomArray again.
                 trackBarAdjustZoom.Value = iZoomArray;
                 txtZoomArrayValue.Text = iZoomArray.ToString();
