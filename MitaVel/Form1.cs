@@ -14,7 +14,7 @@ namespace MitaVel
         /// </summary>
         public struct structCaptureConfiguration
         {
-             public int Shaprness;
+             public int Sharpness;
              public int PreviewCapture;
              public string FileName;
              public int CaptureType;
@@ -89,7 +89,7 @@ namespace MitaVel
                    int Msg, int Param1,int Param2, int Param3, int Param4);
             
         [DllImport("USB_SDK.Dll")]
-        public static extern void MelneFen_FaceFinder(ref structFaceFinder Test);
+        public static extern void MelneFen_FaceFinder(ref structFaceFinder FaceParameters);
 
         [DllImport("USB_SDK.Dll", CharSet = CharSet.Auto)]
         public static extern int MelneFen_Capture( ref structCaptureConfiguration CaptureStruct);
@@ -259,7 +259,7 @@ namespace MitaVel
         public static bool bFlash;
 
         public static string iFileName = "c:\\NMImage.jpg";
-        public static int MouseClick = 0; //custom parameter used to allow selection of Pan/Tilt operation.
+        public static int iMouseClicks = 0; //custom parameter used to allow selection of Pan/Tilt operation.
 
         public static int HANDLE;
 
@@ -423,15 +423,15 @@ namespace MitaVel
             // the click state. This includes clicks in the adjustments panel column.
             if (e.X < iHSize && e.Y < iVSize) // Ignore Click if outside Live Screen.
             {
-                if (MouseClick == 0)
+                if (iMouseClicks == 0)
                 {
-                    MouseClick = 1;
+                    iMouseClicks = 1;
                     timer1.Enabled = true;
                 }
-                else if (MouseClick == 1 && timer1.Enabled == true)
+                else if (iMouseClicks == 1 && timer1.Enabled == true)
                 {
                     timer1.Enabled = false;
-                    MouseClick = 0;
+                    iMouseClicks = 0;
                     
                     //Correct for the fact that the Live Display Image is normally
                     dCorrectionFactor = (double)iHSize / (double)iHScale;
@@ -474,7 +474,7 @@ namespace MitaVel
         private void timer1_Tick(object sender, EventArgs e)
         {
             timer1.Enabled = false;
-            MouseClick = 0; 
+            iMouseClicks = 0; 
         }
 
         private void btnDefaultColorCorrect_Click(object sender, EventArgs e)

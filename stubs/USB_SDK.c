@@ -105,15 +105,15 @@ int MelneFen_ReadReturnParameters(ReturnValues *ReturnValues)
     return 0;
 }
 
-void MelneFen_FaceFinder(FaceFinder *Test)
+void MelneFen_FaceFinder(FaceFinder *FaceParameters)
 {
     const char *atZoom0 = getenv("USB_SDK_EYE_DISTANCE");
     const char *perStep = getenv("USB_SDK_EYE_PIXELS_PER_STEP");
     int eyeDistance = atZoom0 ? atoi(atZoom0) : 50;
-    Test->FaceFound = eyeDistance > 0;
-    if (Test->FaceFound)
-        Test->EyeDistance = (float)(eyeDistance + (perStep ? atoi(perStep) : 4) * card.ZoomArray);
+    FaceParameters->FaceFound = eyeDistance > 0;
+    if (FaceParameters->FaceFound)
+        FaceParameters->EyeDistance = (float)(eyeDistance + (perStep ? atoi(perStep) : 4) * card.ZoomArray);
     fprintf(log_file(), "USB_SDK: MelneFen_FaceFinder(%s, AutoCenter %d, SampleFromStream %d) = FaceFound %d, EyeDistance %g\n",
-            Test->FileName ? Test->FileName : "", Test->AutoCenter, Test->SampleFromStream,
-            Test->FaceFound, Test->EyeDistance);
+            FaceParameters->FileName ? FaceParameters->FileName : "", FaceParameters->AutoCenter,
+            FaceParameters->SampleFromStream, FaceParameters->FaceFound, FaceParameters->EyeDistance);
 }

@@ -131,7 +131,7 @@ namespace MitaVel
        public static string iFileName = "c:\\NMImage.jpg";
 
        // For mouse event handler control
-       public static int MouseClick = 0;
+       public static int iMouseClicks = 0;
 
        /// <summary>
        /// Only bDialogOpen is tested here; it lets just one adjustment dialog be open at a time.
@@ -162,7 +162,7 @@ namespace MitaVel
        /// types define the memory layout it reads and writes.
        /// </summary>
        [DllImport("USB_SDK.Dll")]
-       public static extern void MelneFen_FaceFinder(ref structFaceFinder Test);
+       public static extern void MelneFen_FaceFinder(ref structFaceFinder FaceParameters);
 
        /// <summary>
        /// CharSet.Auto sets how the string FileName in the structure is marshalled to the native
@@ -269,7 +269,7 @@ namespace MitaVel
        /// </summary>
        public struct structCaptureConfiguration
        {
-           public int Shaprness;
+           public int Sharpness;
            public int PreviewCapture;
            public string FileName;
            public int CaptureType;
@@ -482,18 +482,18 @@ namespace MitaVel
 
                // First click arms the 250 ms timer; a second click before the timer fires counts
                // as a double-click.
-               if (MouseClick == 0)
+               if (iMouseClicks == 0)
                {
-                   MouseClick = 1;
+                   iMouseClicks = 1;
                    timer1.Enabled = true;
                }
                else
                {
-                   if ((MouseClick == 1) && (timer1.Enabled == true))
+                   if ((iMouseClicks == 1) && (timer1.Enabled == true))
                    {
                        // Stopping the timer here keeps its tick from resetting the state again.
                        timer1.Enabled = false;
-                       MouseClick = 0;
+                       iMouseClicks = 0;
 
                        // Maps window pixels to crop pixels; with the sizes set in Form1_Load this
                        // is 1.0.
@@ -536,7 +536,7 @@ namespace MitaVel
        private void timer1_Tick(object sender, EventArgs e)
        {
            timer1.Enabled = false;
-           MouseClick = 0;
+           iMouseClicks = 0;
 
        }
 
