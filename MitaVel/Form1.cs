@@ -434,10 +434,10 @@ namespace MitaVel
                     iMouseClicks = 0;
                     
                     //Correct for the fact that the Live Display Image is normally
-                    dCorrectionFactor = (double)iHSize / (double)iHScale;
+                    dCorrectionFactor = (double)iHSize / iHScale;
 
-                    iX = (int) (dCorrectionFactor * (double)e.X);
-                    iY = (int)(dCorrectionFactor * (double)e.Y);
+                    iX = (int)(dCorrectionFactor * e.X);
+                    iY = (int)(dCorrectionFactor * e.Y);
 
                     // Only 0, 90 and 270 are handled; any other iRotatePosition value ignores the
                     // double-click.

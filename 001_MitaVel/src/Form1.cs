@@ -497,7 +497,7 @@ namespace MitaVel
 
                        // Maps window pixels to crop pixels; with the sizes set in Form1_Load this
                        // is 1.0.
-                       double dScale = ((double)(iHSize)) / ((double)(iHScale));
+                       double dScale = (double)iHSize / iHScale;
 
                        int iX = (int)(dScale * e.X);
                        int iY = (int)(dScale * e.Y);
